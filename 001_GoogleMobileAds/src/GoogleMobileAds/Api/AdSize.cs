@@ -1,0 +1,9 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// The size of a banner; passed to CreateBannerView.
+    /// </summary>
+    public class AdSize
+    {
+    }
+}
