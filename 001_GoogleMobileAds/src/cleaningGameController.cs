@@ -50,9 +50,8 @@ public class cleaningGameController : MonoBehaviour {
 			if(touches.Length > 0) {
 				foreach(Collider2D hit in touches) {
 					if(hit.CompareTag("morcego")) {
-						// Destroys the first bat found by tag, which need not be the one under the
-						// tap.
-						GameObject bat = GameObject.FindGameObjectWithTag("morcego");
+						// Destroys the bat under the tap.
+						GameObject bat = hit.gameObject;
 						Destroy(bat);
 						item = (GameObject)Instantiate(morcegoMorto);
 						item.transform.position = hit.transform.position;
