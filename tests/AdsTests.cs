@@ -18,22 +18,22 @@ public class AdsTests : IAdListener {
 		Assert.Equal(2, loaded);
 	}
 
-	public void FireAdLoaded() {
+	void IAdListener.FireAdLoaded() {
 		loaded++;
 	}
 
-	public void FireAdFailedToLoad(string message) {
+	void IAdListener.FireAdFailedToLoad(string message) {
 	}
 
-	public void FireAdOpened() {
+	void IAdListener.FireAdOpened() {
 	}
 
-	public void FireAdClosing() {
+	void IAdListener.FireAdClosing() {
 	}
 
-	public void FireAdClosed() {
+	void IAdListener.FireAdClosed() {
 	}
 
-	public void FireAdLeftApplication() {
+	void IAdListener.FireAdLeftApplication() {
 	}
 }
