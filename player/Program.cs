@@ -10,7 +10,7 @@ using UnityEngine.UI;
 /// </summary>
 public static class Program {
 
-	public static string level;
+	static string level;
 	public static bool quit;
 	static readonly string[] levels = { "menu", "normal", "aimless", "cleaning" };
 	static readonly string[] buttons = { "resumeGame", "returnMainMenu", "tryAgain", "returnMenu" };
