@@ -40,7 +40,7 @@ public class cleaningGameController : MonoBehaviour {
 			Time.timeScale = 0;
 		}
 
-		if (Input.GetKeyDown (KeyCode.Escape) && GameObject.FindWithTag ("pausemenu") == null) {
+		if (Input.GetKeyDown (KeyCode.Escape) && GameObject.FindWithTag ("pausemenu") == null && GameObject.FindWithTag ("gameover") == null) {
 			item = (GameObject)Instantiate (pauseMenu);
 		}
 
