@@ -26,7 +26,7 @@ public class AimlessGameController : MonoBehaviour {
 		// The tag check stops repeated Escape presses from stacking pause menus.
 		if (Input.GetKeyDown(KeyCode.Escape) && GameObject.FindWithTag("pausemenu") == null)
 		{
-			item = Instantiate(pauseMenu) as GameObject;
+			item = Instantiate(pauseMenu);
 		}
 		
 		if(Input.GetMouseButtonDown(0))
@@ -40,7 +40,7 @@ public class AimlessGameController : MonoBehaviour {
 					if(myc.CompareTag("morcego"))
 					{
 						Destroy(GameObject.FindGameObjectWithTag("morcego"));
-						item = Instantiate(morcegoMorto) as GameObject;
+						item = Instantiate(morcegoMorto);
 						item.transform.position = myc.transform.position;
 						somacerto.GetComponent<AudioSource>().Play();
 						instantiateNewMorcego();
@@ -57,7 +57,7 @@ public class AimlessGameController : MonoBehaviour {
 	/// </summary>
 	void instantiateNewMorcego()
 	{
-		item = Instantiate(morcego) as GameObject;
+		item = Instantiate(morcego);
 		// The integer Random.Range excludes its upper bound, so canto is 1 to 4, one per corner.
 		canto = Random.Range(1,5);
 		

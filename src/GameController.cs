@@ -42,7 +42,7 @@ public class GameController : MonoBehaviour {
 				PlayerPrefs.SetInt("highscore", score);
 			}
 
-			item = Instantiate(gameover) as GameObject;
+			item = Instantiate(gameover);
 			// A time scale of 0 makes Time.deltaTime 0, freezing the countdown below.
 			Time.timeScale = 0;
 		}
@@ -56,7 +56,7 @@ public class GameController : MonoBehaviour {
 		// Escape does nothing on the game-over screen or while a pause menu is open.
 		if (Input.GetKeyDown(KeyCode.Escape) && GameObject.FindWithTag("pausemenu") == null && GameObject.FindWithTag("gameover") == null)
 		{
-			item = Instantiate(pauseMenu) as GameObject;
+			item = Instantiate(pauseMenu);
 		}
 		
 		if(Input.GetMouseButtonDown(0))
@@ -70,7 +70,7 @@ public class GameController : MonoBehaviour {
 					if(myc.CompareTag("morcego"))
 					{
 						Destroy(GameObject.FindGameObjectWithTag("morcego"));
-						item = Instantiate(morcegoMorto) as GameObject;
+						item = Instantiate(morcegoMorto);
 						item.transform.position = myc.transform.position;
 						somacerto.GetComponent<AudioSource>().Play();
 						score ++;
@@ -86,7 +86,7 @@ public class GameController : MonoBehaviour {
 	
 	void instantiateNewMorcego()
 	{
-		item = Instantiate(morcego) as GameObject;
+		item = Instantiate(morcego);
 		// Gives canto a value from 1 to 4, matching the four corner branches.
 		canto = Random.Range(1,5);
 		

@@ -36,12 +36,12 @@ public class cleaningGameController : MonoBehaviour {
 				PlayerPrefs.SetFloat("hightime", time);
 			}
 
-			item = (GameObject)Instantiate(gameover);
+			item = Instantiate(gameover);
 			Time.timeScale = 0;
 		}
 
 		if (Input.GetKeyDown (KeyCode.Escape) && GameObject.FindWithTag ("pausemenu") == null && GameObject.FindWithTag ("gameover") == null) {
-			item = (GameObject)Instantiate (pauseMenu);
+			item = Instantiate (pauseMenu);
 		}
 
 		if (Input.GetMouseButtonDown (0)) {
@@ -53,7 +53,7 @@ public class cleaningGameController : MonoBehaviour {
 						// Destroys the bat under the tap.
 						GameObject bat = hit.gameObject;
 						Destroy(bat);
-						item = (GameObject)Instantiate(morcegoMorto);
+						item = Instantiate(morcegoMorto);
 						item.transform.position = hit.transform.position;
 						somacerto.GetComponent<AudioSource>().Play();
 					}
@@ -64,7 +64,7 @@ public class cleaningGameController : MonoBehaviour {
 	}
 
 	void instantiateNewMorcego () {
-		item = (GameObject)Instantiate(morcego);
+		item = Instantiate(morcego);
 		// Range's upper bound is exclusive for ints, so canto is 1 to 4.
 		canto = Random.Range (1, 5);
 		if(canto == 1) {
