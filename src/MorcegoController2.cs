@@ -52,13 +52,11 @@ public class MorcegoController2 : UnityEngine.MonoBehaviour
             this.randomY = - this.randomY;
         }
         // Clamping after the flip keeps any overshoot from leaving the area.
-        float clampedX = UnityEngine.Mathf.Clamp(this.transform.position.x, this.minX, this.maxX);
         UnityEngine.Vector3 positionX = this.transform.position;
-        positionX.x = clampedX;
+        positionX.x = UnityEngine.Mathf.Clamp(positionX.x, this.minX, this.maxX);
         this.transform.position = positionX;
-        float clampedY = UnityEngine.Mathf.Clamp(this.transform.position.y, this.minY, this.maxY);
         UnityEngine.Vector3 positionY = this.transform.position;
-        positionY.y = clampedY;
+        positionY.y = UnityEngine.Mathf.Clamp(positionY.y, this.minY, this.maxY);
         this.transform.position = positionY;
     }
 

@@ -51,8 +51,7 @@ public class cleaningGameController : MonoBehaviour {
 				foreach(Collider2D hit in touches) {
 					if(hit.CompareTag("morcego")) {
 						// Destroys the bat under the tap.
-						GameObject bat = hit.gameObject;
-						Destroy(bat);
+						Destroy(hit.gameObject);
 						item = Instantiate(morcegoMorto);
 						item.transform.position = hit.transform.position;
 						somacerto.GetComponent<AudioSource>().Play();
