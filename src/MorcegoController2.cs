@@ -1,6 +1,3 @@
-using System;
-
-[Serializable]
 public class MorcegoController2 : UnityEngine.MonoBehaviour
 {
     public float minX;
@@ -58,9 +55,5 @@ public class MorcegoController2 : UnityEngine.MonoBehaviour
         UnityEngine.Vector3 positionY = this.transform.position;
         positionY.y = UnityEngine.Mathf.Clamp(positionY.y, this.minY, this.maxY);
         this.transform.position = positionY;
-    }
-
-    public virtual void Main()
-    {
     }
 }
